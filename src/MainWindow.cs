@@ -1,0 +1,6 @@
+/// <summary>
+/// The main menu's main window.
+/// </summary>
+public class MainWindow : WindowAnimation
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// The main menu's play window.
+/// </summary>
+public class PlayWindow : WindowAnimation
+{
+}
