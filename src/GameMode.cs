@@ -52,6 +52,7 @@ public class GameMode : MonoBehaviour
         Player.setGameUI(_scriptGameUI);
 
         timerGM.Start(_scriptGameUI.timerUI, _scriptTimerEnd);
+        _scriptTimerEnd.setGM(this);
         Player.setGM(this);
 
         requiredScoreGM.Start(gameScoreGM, _scriptGameUI.requiredScoreUI);

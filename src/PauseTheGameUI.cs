@@ -43,8 +43,8 @@ public class PauseTheGameUI : MonoBehaviour
     }
     void _exitToMainMenu()
     {
-        // This loads the scene by name, so "NewMainMenu" must be in the build settings.
-        SceneManager.LoadScene("NewMainMenu");
+        // This loads the scene by name, so "MainMenu" must be in the build settings.
+        SceneManager.LoadScene("MainMenu");
     }
     public void setActiveAllButtons(bool active)
     {

@@ -206,14 +206,14 @@ public class ScriptMainMenu : MonoBehaviour
 
     /// <summary>
     /// Pushes onto the front by shifting entries up to the first None slot. When all 5 slots are
-    /// filled, nothing is found and the push is ignored. For example, [Table, None, ...] after
+    /// filled, the oldest entry in the last slot gives way. For example, [Table, None, ...] after
     /// choosing Board becomes [Board, Table, None, ...].
     /// </summary>
     private void _chooseSection(SectionMenu section)
     {
         for (int i = 0; i < _sectionMenuHistory.Length; i++)
         {
-            if (_sectionMenuHistory[i] == SectionMenu.None)
+            if (_sectionMenuHistory[i] == SectionMenu.None || i == _sectionMenuHistory.Length - 1)
             {
                 for (int j = i; j > 0; j--)
                 {

@@ -25,6 +25,7 @@ public class ScriptSmoothTransition : MonoBehaviour
     private void Start()
     {
         smoothTransitionAnimate.Start();
+        smoothTransitionAnimate.ChangePositionHide();
         // Passing true marks the first action as already done, so the curtains do not move on
         // start, but the canvas is still shown.
         smoothTransitionAnimate.ActionChange(true);

@@ -45,13 +45,9 @@ internal class SmoothTransitionAnimate
         switch (mode)
         {
             case showMode.visible:
-                // Each frame snaps the curtains back to the start position before moving them, so
-                // every frame's lerp step begins from that same start.
-                _replaceCurtains(hideLeftPos, hideRightPos);
                 _movingCurtains(origLeftPos, origRightPos);
                 break;
             case showMode.hided:
-                _replaceCurtains(origLeftPos, origRightPos);
                 _movingCurtains(hideLeftPos, hideRightPos);
                 break;
         }
@@ -72,6 +68,11 @@ internal class SmoothTransitionAnimate
         // Если разность двух координат меньше указанной, то я считаю, что
         // шторки остановились
         _actionCheckDone(toLeft);
+        // Once done, the curtains are set at the target, where they stay.
+        if (_actionDone)
+        {
+            _replaceCurtains(toLeft, toRight);
+        }
     }
 
     private void _actionCheckDone(Vector3 toLeft)
