@@ -62,8 +62,8 @@ public static class Example
             case "key":
                 Input.PressButton(name);
                 return;
-            case "axis" when words.Length == 3:
-                Input.SetAxis(name, Number(words[2]));
+            case "axis" when words.Length >= 3:
+                Input.SetAxis(string.Join(" ", words[1..^1]), Number(words[^1]));
                 return;
             case "press":
                 Button button = Find(name)?.GetComponent<Button>();
@@ -351,7 +351,7 @@ public static class Example
         foreach (var (name, x, z) in new[] { ("SmallBox1", 0f, 4f), ("SmallBox2", 0f, 6f), ("SmallBox3", 4f, 4f) })
             Cube(name, level.transform, x, 0.5f, z, 0.5f).AddComponent<Rigidbody>().drag = 2f;
         Cube("BigBox", level.transform, -4, 1, 4, 2).AddComponent<Rigidbody>().drag = 2f;
-        Cube("Cup", level.transform, -4, 0.5f, -2, 0.5f);
+        Cube("Cup", level.transform, -3, 0.5f, -1, 0.5f);
         Cube("Wall", level.transform, 0, 2, -5, 1, 6).transform.localScale = new Vector3(20, 4, 1);
 
         // A camera far above the room, with one object beyond its 50-unit box to hide.

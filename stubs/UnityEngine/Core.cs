@@ -160,7 +160,8 @@ namespace UnityEngine
     {
         internal readonly List<Transform> children = new List<Transform>();
         public Vector3 localPosition { get; set; }
-        public Quaternion localRotation { get; set; } = Quaternion.identity;
+        Quaternion _localRotation = Quaternion.identity;
+        public Quaternion localRotation { get => _localRotation; set => _localRotation = value.Normalized(); }
         public Vector3 localScale { get; set; } = Vector3.one;
         public Transform parent { get; private set; }
         public int childCount => children.Count;

@@ -71,10 +71,14 @@ namespace UnityEngine
         {
             t = Math.Clamp(t, 0f, 1f);
             float sign = a.x * b.x + a.y * b.y + a.z * b.z + a.w * b.w < 0 ? -1f : 1f;
-            var q = new Quaternion(a.x + (sign * b.x - a.x) * t, a.y + (sign * b.y - a.y) * t,
-                a.z + (sign * b.z - a.z) * t, a.w + (sign * b.w - a.w) * t);
-            float m = MathF.Sqrt(q.x * q.x + q.y * q.y + q.z * q.z + q.w * q.w);
-            return new Quaternion(q.x / m, q.y / m, q.z / m, q.w / m);
+            return new Quaternion(a.x + (sign * b.x - a.x) * t, a.y + (sign * b.y - a.y) * t,
+                a.z + (sign * b.z - a.z) * t, a.w + (sign * b.w - a.w) * t).Normalized();
+        }
+
+        internal Quaternion Normalized()
+        {
+            float m = MathF.Sqrt(x * x + y * y + z * z + w * w);
+            return new Quaternion(x / m, y / m, z / m, w / m);
         }
 
         public Vector3 eulerAngles
