@@ -37,8 +37,6 @@ namespace UnityEngine
             obj.destroyed = true;
         }
 
-        public override string ToString() => name;
-
         static GameObject CloneTree(GameObject source, Dictionary<object, object> map)
         {
             var copy = new GameObject(source.name) { layer = source.layer };

@@ -19,7 +19,6 @@ namespace UnityEngine.SceneManagement
     {
         internal SceneData data;
         public string name => data?.name;
-        public int buildIndex => data == null ? -1 : data.buildIndex;
         public bool isLoaded => data != null && data.isLoaded;
         public GameObject[] GetRootGameObjects() => data == null ? new GameObject[0] : data.roots.ToArray();
     }
