@@ -88,7 +88,6 @@ namespace UnityEngine
         public int layer;
         public bool activeSelf { get; private set; } = true;
         public Transform transform { get; }
-        public GameObject gameObject => this;
 
         public GameObject(string name = "New Game Object")
         {
