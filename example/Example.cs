@@ -237,6 +237,7 @@ public static class Example
         GameObject canvas = Make("MenuCanvas", null);
         canvas.AddComponent<Canvas>();
         MakeButton("Back", canvas.transform).onClick.AddListener(menu.Back);
+        MakeButton("BackSinglePlayer", canvas.transform).onClick.AddListener(menu.BackSinglePlayer);
         GameObject settingsPanel = BuildSettings(canvas.transform, menu, null);
         settingsPanel.transform.localPosition = new Vector3(0, -1080, 0);
         settingsPanel.SetActive(false);

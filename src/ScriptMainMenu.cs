@@ -112,6 +112,7 @@ public class ScriptMainMenu : MonoBehaviour
     public void BackSinglePlayer()
     {
         _singlePlayerAnimation.Animate(0, true);
+        _backSection();
     }
 
     public void Select(SectionMenu section)

@@ -71,6 +71,8 @@ public class JobTests
         Assert.NotNull(Find("Singleplayer"));
         Run("click 960 260; frames 60");
         Assert.Equal(15f, Find("Board").transform.position.z, 0);
+        Run("press BackSinglePlayer; frames 60; click 960 260; frames 60");
+        Assert.Equal(15f, Find("Board").transform.position.z, 0);
         Run("press Back; frames 60");
         Assert.Equal(30f, Find("Board").transform.position.z, 0);
         Run("press Back; frames 60");
