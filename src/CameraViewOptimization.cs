@@ -48,9 +48,9 @@ public class CameraViewOptimization : MonoBehaviour
 
 
 
-                if (_hitObject.collider != null)
+                // A collider with no Renderer on its own GameObject is passed over.
+                if (_hitObject.collider != null && _hitObject.collider.gameObject.GetComponent<Renderer>() != null)
                 {
-                    // This assumes the hit object has a Renderer on the collider's own GameObject.
                     _hitObject.collider.gameObject.GetComponent<Renderer>().enabled = false;
                 }
             }

@@ -193,7 +193,12 @@ public class JobTests
     [Fact]
     public void ViewOptimizationSwitchesOffTheRendererOfWhatItsCameraHits()
     {
-        Run("frames 1; load Game; frames 2");
+        Run("frames 1; load Game");
+        // Hit first by the lower rows of the grid, a collider with no renderer.
+        var blocker = new GameObject("Blocker").AddComponent<BoxCollider>();
+        blocker.transform.position = new Vector3(0, 400, 200);
+        blocker.transform.localScale = Vector3.one * 10;
+        Run("frames 2");
         Assert.False(Find("FarObject").GetComponent<Renderer>().enabled);
         Assert.True(Find("SmallBox1").GetComponent<Renderer>().enabled);
     }
