@@ -155,6 +155,9 @@ public class CapControll
     }
     float _PowerAbsordDependsSize(RaycastHit hit)
     {
+        // An object with no mesh has no size: it is neither pulled nor torn off.
+        if (_getSizeObject(hit.collider.gameObject) == 0f)
+            return 0f;
         return _getSizeObject(muzzleCap) / _getSizeObject(hit.collider.gameObject);
     }
 

@@ -70,6 +70,11 @@ public class RuleTests
         Run("axis Mouse X -123.7; frames 1; axis Mouse X 0; frames 40; axis Fire1 1; frames 5");
         Assert.Null(cup.GetComponent<Rigidbody>());
         cup.layer = 0;
+        Mesh mesh = cup.GetComponent<MeshFilter>().mesh;
+        Object.Destroy(cup.GetComponent<MeshFilter>());
+        Run("frames 5");
+        Assert.Null(cup.GetComponent<Rigidbody>());
+        cup.AddComponent<MeshFilter>().mesh = mesh;
         cup.transform.localScale = Vector3.one;
         Run("frames 5");
         Assert.Null(cup.GetComponent<Rigidbody>());
