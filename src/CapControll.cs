@@ -198,12 +198,12 @@ public class CapControll
         _sumSizeObjects = 0f;
         if (gameObject.GetComponent<MeshFilter>() != null)
         {
-            // Reading .mesh makes a per-object mesh instance.
-            return gameObject.GetComponent<MeshFilter>().mesh.bounds.size.magnitude * gameObject.transform.lossyScale.magnitude;
+            // sharedMesh is read, so no per-object mesh copy is made.
+            return gameObject.GetComponent<MeshFilter>().sharedMesh.bounds.size.magnitude * gameObject.transform.lossyScale.magnitude;
         }
         foreach (MeshFilter meshFilter in gameObject.GetComponentsInChildren<MeshFilter>())
         {
-            _sumSizeObjects += meshFilter.mesh.bounds.size.magnitude * meshFilter.gameObject.transform.lossyScale.magnitude;
+            _sumSizeObjects += meshFilter.sharedMesh.bounds.size.magnitude * meshFilter.gameObject.transform.lossyScale.magnitude;
 
         }
 

@@ -32,6 +32,7 @@ namespace UnityEngine
     public class MeshFilter : Component
     {
         public Mesh mesh;
+        public Mesh sharedMesh => mesh;
     }
 
     public struct Bounds
