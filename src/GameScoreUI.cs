@@ -46,9 +46,9 @@ public class GameScoreUI
         if (_currentScore != _newScore)
         {
             _differenceScore = _newScore - _currentScore;
-            // The scale is the original scale times the score gained. For example, a gain of 3
-            // makes the text 3 times larger, and it then lerps back.
-            _changeScaleText = _originScaleText * _differenceScore;
+            // The scale is the original scale times the size of the score change. For example, a
+            // gain of 3 makes the text 3 times larger, and it then lerps back.
+            _changeScaleText = _originScaleText * MyMath.absFloat(_differenceScore);
         }
         _changeScaleText = Vector3.Lerp(_changeScaleText, _originScaleText, SpeedChangeScale * Time.fixedDeltaTime);
 
