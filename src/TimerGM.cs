@@ -30,10 +30,7 @@ public class TimerGM
 
         _showTimerEnd();
     }
-    /// <summary>
-    /// This returns the remaining time, not _elapsedTime.
-    /// </summary>
-    public float GetElapsedTime()
+    public float GetRemainingTime()
     {
         return Timer;
     }
