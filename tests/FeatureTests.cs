@@ -8,10 +8,10 @@ using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-/// <summary>One test a job of the game, driven through the example's scenes and commands.</summary>
-public class JobTests
+/// <summary>One test a feature of the game, driven through the example's scenes and commands.</summary>
+public class FeatureTests
 {
-    public JobTests()
+    public FeatureTests()
     {
         Example.Start();
     }
